@@ -23,5 +23,9 @@ namespace Lordetec.QualityTools.DrFx.Explorer.Report {
         public Collection<FxCopIssue> Issues {
             get { return this.issues; }
         }
+
+        public override string ToString() {
+            return this.name;
+        }
     }
 }
