@@ -113,24 +113,22 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 			if (tviSelectedItem.DataContext is AssemblyWarning)
 			{
 				AssemblyWarning assembly = (AssemblyWarning)tviSelectedItem.DataContext;
-				// Casting to object forces a reference comparison, so only this exact node
-				// instance matches, whatever == its type defines.
-				match = (r => (object)r.Assembly == (object)assembly);
+				match = (r => r.Assembly == assembly);
 			}
 			else if (tviSelectedItem.DataContext is NamespaceWarning)
 			{
 				NamespaceWarning nameSpace = (NamespaceWarning)tviSelectedItem.DataContext;
-				match = (r => (object)r.Namespace == (object)nameSpace);
+				match = (r => r.Namespace == nameSpace);
 			}
 			else if (tviSelectedItem.DataContext is TypeWarning)
 			{
 				TypeWarning type = (TypeWarning)tviSelectedItem.DataContext;
-				match = (r => (object)r.Type == (object)type);
+				match = (r => r.Type == type);
 			}
 			else if (tviSelectedItem.DataContext is MemberWarning)
 			{
 				MemberWarning member = (MemberWarning)tviSelectedItem.DataContext;
-				match = (r => (object)r.Member == (object)member);
+				match = (r => r.Member == member);
 			}
 			currentRelationships.Clear();
 			if (match != null)
