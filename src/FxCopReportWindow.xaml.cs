@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -9,7 +10,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 	/// <summary>
 	/// FxCopReportWindow.xaml の相互作用ロジック
 	/// </summary>
-	public partial class FxCopReportWindow : System.Windows.Window
+	public partial class FxCopReportWindow : Window
 	{
 		public FxCopReport FxCopReport
 		{
@@ -24,7 +25,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 			get { return currentRelationships; }
 		}
 
-		private System.Collections.Generic.List<FxCopIssueRelationship> relationships = new System.Collections.Generic.List<FxCopIssueRelationship>();
+		private List<FxCopIssueRelationship> relationships = new List<FxCopIssueRelationship>();
 
 		private ObservableCollection<FxCopIssueRelationship> currentRelationships = new ObservableCollection<FxCopIssueRelationship>();
 
@@ -37,18 +38,18 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 		{
 			base.OnContentRendered(e);
 			if (FxCopReport == null)
-				throw new System.InvalidOperationException("この画面を Open する前に、FxCopReport プロパティに値を設定してください。");
+				throw new InvalidOperationException("この画面を Open する前に、FxCopReport プロパティに値を設定してください。");
 			this.Title = "FxCop レポート - " + FxCopReport.ReportFile;
 			// Relationships are built once, on first render, so setting FxCopReport later does not
 			// rebuild them.
 			relationships.AddRange(CreateRelationships(FxCopReport));
 		}
 
-		internal static System.Collections.Generic.IEnumerable<FxCopIssueRelationship> CreateRelationships(FxCopReport report)
+		internal static IEnumerable<FxCopIssueRelationship> CreateRelationships(FxCopReport report)
 		{
 			// Materialised into a list because the iterators create new relationship objects on
 			// each enumeration. Setting Rule must hit the same objects that are returned.
-			var results = new System.Collections.Generic.List<FxCopIssueRelationship>();
+			var results = new List<FxCopIssueRelationship>();
 			foreach (var assembly in report.Assemblies)
 				foreach (var result in CreateRelationships(assembly))
 					results.Add(result);
@@ -62,7 +63,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 			return results;
 		}
 
-		internal static System.Collections.Generic.IEnumerable<FxCopIssueRelationship> CreateRelationships(AssemblyWarning assembly)
+		internal static IEnumerable<FxCopIssueRelationship> CreateRelationships(AssemblyWarning assembly)
 		{
 			foreach (var issue in assembly.Issues)
 				yield return new FxCopIssueRelationship { Assembly = assembly, Issue = issue, Target = WarningTarget.Assembly };
@@ -76,7 +77,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 				}
 		}
 
-		internal static System.Collections.Generic.IEnumerable<FxCopIssueRelationship> CreateRelationships(NamespaceWarning nameSpace)
+		internal static IEnumerable<FxCopIssueRelationship> CreateRelationships(NamespaceWarning nameSpace)
 		{
 			foreach (var issue in nameSpace.Issues)
 				yield return new FxCopIssueRelationship { Namespace = nameSpace, Issue = issue, Target = WarningTarget.Namespace };
@@ -88,7 +89,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 				}
 		}
 
-		internal static System.Collections.Generic.IEnumerable<FxCopIssueRelationship> CreateRelationships(TypeWarning type)
+		internal static IEnumerable<FxCopIssueRelationship> CreateRelationships(TypeWarning type)
 		{
 			foreach (var issue in type.Issues)
 				yield return new FxCopIssueRelationship { Type = type, Issue = issue, Target = WarningTarget.Type };
@@ -99,7 +100,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer
 					yield return result;
 				}
 		}
-		internal static System.Collections.Generic.IEnumerable<FxCopIssueRelationship> CreateRelationships(MemberWarning member)
+		internal static IEnumerable<FxCopIssueRelationship> CreateRelationships(MemberWarning member)
 		{
 			foreach (var issue in member.Issues)
 				yield return new FxCopIssueRelationship { Member = member, Issue = issue, Target = WarningTarget.Member };

@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System.Windows.Navigation;
 
 using Lordetec.QualityTools.DrFx.Core;
 using Lordetec.QualityTools.DrFx.Explorer.Rule;
@@ -48,7 +49,7 @@ namespace Lordetec.QualityTools.DrFx.Explorer {
             this.frame.Navigate(new Uri("/FxCopRuleListPage.xaml", UriKind.Relative));
         }
 
-        private void OnNavigateCompleted(object sender, System.Windows.Navigation.NavigationEventArgs e) {
+        private void OnNavigateCompleted(object sender, NavigationEventArgs e) {
             var page = (Page)e.Content;
             page.DataContext = this.Rules;
 

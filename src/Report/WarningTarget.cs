@@ -1,5 +1,3 @@
-using System;
-
 namespace Lordetec.QualityTools.DrFx.Explorer.Report {
     public enum WarningTarget {
         /// <summary>
